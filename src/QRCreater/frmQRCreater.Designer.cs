@@ -67,6 +67,7 @@ namespace QRCreater
             this.picQR.TabIndex = 18;
             this.picQR.TabStop = false;
             this.toolTip1.SetToolTip(this.picQR, "QRコードを表示します。\r\n本QRコードをダブルクリックすると、クリップボードに格納されます。\r\n");
+            this.picQR.DoubleClick += new System.EventHandler(this.picQR_DoubleClick);
             // 
             // txtQR
             // 

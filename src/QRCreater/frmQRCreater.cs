@@ -152,8 +152,8 @@ namespace QRCreater
             // 背景色が白色の場合は透明化する。
             if ( bTransparent == true )
             {
-                // MakeTransparent changes the bitmap that picQR shows, so the shown image also
-                // loses its white from here on.
+                // A 32bppArgb copy is made transparent, so the bitmap that picQR shows keeps its white.
+                bmp = new Bitmap(bmpImage);
                 bmp.MakeTransparent(Color.White);
             }
 

@@ -106,6 +106,33 @@ namespace QRCreater.Tests
         }
 
         [Fact]
+        public void File_ChosenImageBecomesTheMark()
+        {
+            var mark = new Bitmap(8, 8);
+            using (var g = Graphics.FromImage(mark)) { g.Clear(Color.Blue); }
+            mark.Save(Path.Combine(dir, "mark.png"), System.Drawing.Imaging.ImageFormat.Png);
+            form.Show();
+            Find<TextBox>("txtQR").Text = "file";
+            Find<CheckBox>("chkSymbol").Checked = true;
+
+            var timer = new System.Windows.Forms.Timer { Interval = 500 };
+            timer.Tick += (s, e) =>
+            {
+                // Types the path into the dialog's focused name box and presses its Open button.
+                timer.Stop();
+                var dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                dialog.ActiveControl.Text = Path.Combine(dir, "mark.png");
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            timer.Start();
+            Find<Button>("btnFile").PerformClick();
+
+            var img = (Bitmap)Find<PictureBox>("picQR").Image;
+            Assert.Equal(Color.Blue.ToArgb(), img.GetPixel(img.Width / 2, img.Height / 2).ToArgb());
+            Assert.Equal("file", Decode(img));
+        }
+
+        [Fact]
         public void Copy_PutsPngOnClipboardAndMinimizesOnlyWhenThereIsACode()
         {
             form.Show();

@@ -114,6 +114,10 @@ namespace QRCreater
                         posResizeImg.X = qrwidth_2  - bmpSymbolReSize.Width  / 2;
                         posResizeImg.Y = qrheight_2 - bmpSymbolReSize.Height / 2;
                         img2dGraphicsImage.DrawImage(bmpSymbolReSize, posResizeImg);
+
+                        img2dGraphicsSmbol.Dispose();
+                        bmpSymbolReSize.Dispose();
+                        img2dGraphicsImage.Dispose();
                     }
 
                     //--------------------------------------------------
@@ -121,7 +125,10 @@ namespace QRCreater
                 catch  { img = null; }
             }
 
+            // 前のQR画像を解放
+            Image imgOld = picQR.Image;
             picQR.Image = img;
+            if (imgOld != null) { imgOld.Dispose(); }
         }
 
         /// <summary>
@@ -254,17 +261,17 @@ namespace QRCreater
                 {
                     // File を Stream で開く
                     string path             = openFileDialog1.FileName;
-                    // The stream is closed after the image is loaded; GDI+ may still read from the
-                    // stream for that image later.
-                    FileStream fs           = new FileStream(path, FileMode.Open, FileAccess.Read);
-
-                    // Stream から Image を作成
-                    Bitmap imgTemp          = (Bitmap)Bitmap.FromStream(fs);
-                    // The loaded bitmap replaces the designer image and is used for every later
-                    // code drawn with a mark.
-                    picSymbol.Image         = imgTemp;
-
-                    fs.Dispose();
+                    // The image is copied while the stream is open, so the copy does not need the
+                    // stream once it is closed; the stream is closed even when the file is no image.
+                    using (FileStream fs    = new FileStream(path, FileMode.Open, FileAccess.Read))
+                    using (Image imgFile    = Bitmap.FromStream(fs))
+                    {
+                        // Stream から Image を作成
+                        Bitmap imgTemp          = new Bitmap(imgFile);
+                        // The loaded bitmap replaces the designer image and is used for every later
+                        // code drawn with a mark.
+                        picSymbol.Image         = imgTemp;
+                    }
                     txtQR_TextChanged(sender,e);
                 }
                 catch (Exception ex)

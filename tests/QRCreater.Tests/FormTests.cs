@@ -111,6 +111,8 @@ namespace QRCreater.Tests
             var mark = new Bitmap(8, 8);
             using (var g = Graphics.FromImage(mark)) { g.Clear(Color.Blue); }
             mark.Save(Path.Combine(dir, "mark.png"), System.Drawing.Imaging.ImageFormat.Png);
+            // The dialog opens in the folder it last used, or else the desktop, which must exist.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", dir);
             form.Show();
             Find<TextBox>("txtQR").Text = "file";
             Find<CheckBox>("chkSymbol").Checked = true;
